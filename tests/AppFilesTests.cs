@@ -35,5 +35,23 @@ namespace Line_Chart_Multiple_Series.Tests
             Assert.Equal(4, images.Count);
             Assert.All(images, image => Assert.True(File.Exists(Path.Combine(Src, image.Replace('\\', '/'))), image));
         }
+
+        [Fact]
+        public void MainPageChartHasTheTwoSeriesTheCodeFills()
+        {
+            var page = Load("MainPage.xaml");
+            Assert.Equal("Line_Chart_Multiple_Series.MainPage", (string)page.Root.Attribute(X + "Class"));
+            var chart = page.Descendants().Single(e => (string)e.Attribute(X + "Name") == "Chart");
+            Assert.Equal("DateTimeContinuousAxis", Single(chart, "RadCartesianChart.HorizontalAxis").Elements().Single().Name.LocalName);
+
+            var series = chart.Elements().Where(e => e.Name.LocalName == "LineSeries").ToList();
+            Assert.Equal(2, series.Count);
+            Assert.All(series, s =>
+            {
+                Assert.Equal("YearMonth", (string)Single(Single(s, "LineSeries.CategoryBinding"), "PropertyNameDataPointBinding").Attribute("PropertyName"));
+                Assert.Equal("RevenueAmount", (string)Single(Single(s, "LineSeries.ValueBinding"), "PropertyNameDataPointBinding").Attribute("PropertyName"));
+            });
+            Assert.Contains(Load("Line_Chart_Multiple_Series.csproj").Descendants(), e => e.Name.LocalName == "PackageReference" && (string)e.Attribute("Include") == "Telerik.UI.for.UniversalWindowsPlatform");
+        }
     }
 }
