@@ -3,7 +3,6 @@ using Windows.ApplicationModel;
 using Windows.ApplicationModel.Activation;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
-using Line_Chart_Multiple_Series;
 using Windows.Foundation;
 
 namespace Line_Chart_Multiple_Series

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Line_Chart_Multiple_Series;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Navigation;
 
